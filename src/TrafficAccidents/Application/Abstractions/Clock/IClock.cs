@@ -1,0 +1,6 @@
+namespace TrafficAccidents.Application.Abstractions.Clock;
+
+public interface IClock
+{
+    DateTimeOffset UtcNow { get; }
+}

@@ -1,0 +1,3 @@
+namespace TrafficAccidents.Domain.Common;
+
+public class DomainException(string message) : Exception(message);
